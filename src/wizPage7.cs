@@ -53,7 +53,8 @@ namespace DVRMS_Renamer
 		    {
                 foreach (File file in Globals.selectedFilesToDelete)
 			    {
-				    sourceFile = file.sourcePath + file.originalFileName;
+				    // The renames ran first, so the duplicate stands under its new name.
+				    sourceFile = file.sourcePath + file.newFilename;
 				    System.IO.File.Delete(sourceFile);
 			    }
 		    }
