@@ -27,7 +27,7 @@ namespace DVRMS_Renamer.Tests
                 rows[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
             Assert.Equal(2, rows.Length);
             Assert.All(rows, row => Assert.True(row.Checked));
-            Assert.Equal(folder + Path.DirectorySeparatorChar + "start2.dvr-ms", Path.GetFullPath(((File)rows[1].Tag).sourcePath + "start2.dvr-ms"));
+            Assert.Equal(new[] { "start1.dvr-ms", "start2.dvr-ms" }, rows.Select(row => ((File)row.Tag).originalFileName));
         }
 
         [Fact]
