@@ -11,7 +11,6 @@ namespace Wizard.UI
     [Flags]
     public enum WizardButtons
     {
-        None = 0,
         Back = 1,
         Next = 2
     }
