@@ -33,8 +33,8 @@ namespace DVRMS_Renamer
                 lblWorking.Text = "Reading " + objFileInfo.Name + "...";
                 lblWorking.Refresh();
 
-                // Only the broadcast date read is guarded, so a failure reading another attribute
-                // ends the whole scan.
+                // A missing date, subtitle or description doesn't stop the scan; a failure reading
+                // the file or its title ends it.
                 DVRMS_Renamer.File objFile = readDVRMSMetadata(pathFile);
 
                 ListViewItem lvItem = new ListViewItem(new string[] { objFile.originalFileName, objFile.showTitle, objFile.originalBroadcast.ToShortDateString(), objFile.subTitle, objFile.subTitleDescription }, -1);
@@ -71,8 +71,8 @@ namespace DVRMS_Renamer
                 // the list.
                 originalBroadcast = new System.DateTime();
             }
-            subTitle = ((Toub.MediaCenter.Dvrms.Metadata.MetadataItem)objAttributes["WM/SubTitle"]).Value.ToString();
-            subTitleDescription = ((Toub.MediaCenter.Dvrms.Metadata.MetadataItem)objAttributes["WM/SubTitleDescription"]).Value.ToString();
+            subTitle = ((Toub.MediaCenter.Dvrms.Metadata.MetadataItem)objAttributes["WM/SubTitle"])?.Value.ToString() ?? "";
+            subTitleDescription = ((Toub.MediaCenter.Dvrms.Metadata.MetadataItem)objAttributes["WM/SubTitleDescription"])?.Value.ToString() ?? "";
 
             return new DVRMS_Renamer.File() {
                             originalFileName = pathFile,
@@ -215,6 +215,7 @@ namespace DVRMS_Renamer
                 frmSelectSeries objForm = new frmSelectSeries(results);
                 objForm.ShowDialog();
                 seriesId = objForm.id;
+                objForm.Dispose();
                 objForm = null;
 	        }
 

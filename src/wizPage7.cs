@@ -26,11 +26,14 @@ namespace DVRMS_Renamer
 	    private void wizPage7_WizardPageSetActive(object sender, System.ComponentModel.CancelEventArgs e)
 	    {
 		    base.SetWizardButtons((Wizard.UI.WizardButtons.Back | Wizard.UI.WizardButtons.Next));
+
+		    // The lists may have changed since the page was last shown.
+		    wizPage7_Load(sender, e);
 	    }
 
 	    /// <summary>
-	    /// Renames run before deletes. A failed move, such as onto an existing name, throws out of
-	    /// the handler and skips the remaining renames and every delete.
+	    /// Renames run before deletes. A rename or delete that fails, such as a move onto an existing
+	    /// name, is reported and the others still run.
 	    /// </summary>
 	    private void wizPage7_WizardNext(object sender, Wizard.UI.WizardPageEventArgs e)
 	    {
@@ -44,7 +47,16 @@ namespace DVRMS_Renamer
 			    {
 				    sourceFile = file.sourcePath + file.originalFileName;
 				    targetFile = file.sourcePath + file.newFilename;
-				    System.IO.File.Move(sourceFile, targetFile);
+				    try
+				    {
+					    System.IO.File.Move(sourceFile, targetFile);
+				    }
+				    catch (Exception ex)
+				    {
+					    // The recording keeps its name, and a delete below looks for it there.
+					    file.newFilename = file.originalFileName;
+					    MessageBox.Show("Failed to rename \"" + file.originalFileName + "\".\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				    }
 			    }
 		    }
 
@@ -55,7 +67,14 @@ namespace DVRMS_Renamer
 			    {
 				    // The renames ran first, so the duplicate stands under its new name.
 				    sourceFile = file.sourcePath + file.newFilename;
-				    System.IO.File.Delete(sourceFile);
+				    try
+				    {
+					    System.IO.File.Delete(sourceFile);
+				    }
+				    catch (Exception ex)
+				    {
+					    MessageBox.Show("Failed to delete \"" + file.newFilename + "\".\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				    }
 			    }
 		    }
 
@@ -68,7 +87,8 @@ namespace DVRMS_Renamer
 	    }
 
 	    /// <summary>
-	    /// The text is built when the page loads, from the lists filled on earlier pages.
+	    /// The text is built when the page loads, and again each time it becomes active, from the
+	    /// lists filled on earlier pages.
 	    /// </summary>
 	    private void wizPage7_Load(object sender, System.EventArgs e)
 	    {

@@ -15,6 +15,13 @@ namespace DVRMS_Renamer.Tests
         {
             string folder = Helpers.Folder("start1.dvr-ms", "start2.dvr-ms");
             System.IO.File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
+            // start2 becomes a recording with no subtitle or description, such as a movie.
+            using (TagLib.Asf.File movie = new TagLib.Asf.File(Path.Combine(folder, "start2.dvr-ms")))
+            {
+                ((TagLib.Asf.Tag)movie.GetTag(TagLib.TagTypes.Asf)).RemoveDescriptors("WM/SubTitle");
+                ((TagLib.Asf.Tag)movie.GetTag(TagLib.TagTypes.Asf)).RemoveDescriptors("WM/SubTitleDescription");
+                movie.Save();
+            }
             Helpers.Reset(folder);
             ListView lstItems = new ListView();
 
@@ -23,7 +30,7 @@ namespace DVRMS_Renamer.Tests
             ListViewItem[] rows = lstItems.Items.Cast<ListViewItem>().OrderBy(row => row.Text).ToArray();
             Assert.Equal(new[] { "start1.dvr-ms", "Start Show", new DateTime(2001, 2, 3).ToShortDateString(), "Opening Night", "The doors open." },
                 rows[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
-            Assert.Equal(new[] { "start2.dvr-ms", "Start Show", DateTime.MinValue.ToShortDateString(), "Curtain Call", "The last bow." },
+            Assert.Equal(new[] { "start2.dvr-ms", "Start Show", DateTime.MinValue.ToShortDateString(), "", "" },
                 rows[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text));
             Assert.Equal(2, rows.Length);
             Assert.All(rows, row => Assert.True(row.Checked));

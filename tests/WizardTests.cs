@@ -62,25 +62,52 @@ namespace DVRMS_Renamer.Tests
         public void ReviewListsTheChangesAndNextPerformsThem()
         {
             string folder = Helpers.Folder();
+            string compare = Helpers.Folder();
+            System.IO.File.WriteAllText(Path.Combine(compare, "S01E02 - Copy.dvr-ms"), "");
+            System.IO.File.WriteAllText(Path.Combine(compare, "S01E03 - Taken.dvr-ms"), "");
             Helpers.Reset(folder);
 
             using (frmMain form = Helpers.StartWizard())
             {
-                System.IO.File.WriteAllText(Path.Combine(folder, "keep.dvr-ms"), "");
-                System.IO.File.WriteAllText(Path.Combine(folder, "dup.dvr-ms"), "");
-                File dup = new File() { originalFileName = Path.Combine(folder, "dup.dvr-ms"), newFilename = "S01E02 - Copy.dvr-ms" };
+                // taken.dvr-ms can't take its new name, which is in use; the other renames and the deletes still run.
+                foreach (string name in new[] { "taken.dvr-ms", "S01E03 - Taken.dvr-ms", "keep.dvr-ms", "dup.dvr-ms" })
+                {
+                    System.IO.File.WriteAllText(Path.Combine(folder, name), "");
+                }
+                Globals.selectedFilesToRename.Add(new File() { originalFileName = Path.Combine(folder, "taken.dvr-ms"), newFilename = "S01E03 - Taken.dvr-ms" });
                 Globals.selectedFilesToRename.Add(new File() { originalFileName = Path.Combine(folder, "keep.dvr-ms"), newFilename = "S01E01 - Kept.dvr-ms" });
-                Globals.selectedFilesToRename.Add(dup);
-                Globals.selectedFilesToDelete.Add(dup);
+                Globals.selectedFilesToRename.Add(new File() { originalFileName = Path.Combine(folder, "dup.dvr-ms"), newFilename = "S01E02 - Copy.dvr-ms" });
                 Helpers.Click(form, "cmdNext");
                 Helpers.Click(form, "cmdNext");
+                string renames = "Rename the following files:\r\n    \"taken.dvr-ms\"  ->  \"S01E03 - Taken.dvr-ms\"\r\n" +
+                    "    \"keep.dvr-ms\"  ->  \"S01E01 - Kept.dvr-ms\"\r\n    \"dup.dvr-ms\"  ->  \"S01E02 - Copy.dvr-ms\"\r\n";
+                Assert.Equal(renames, Helpers.Find(form, "txtReview").Text);
 
-                Assert.Equal("Rename the following files:\r\n    \"keep.dvr-ms\"  ->  \"S01E01 - Kept.dvr-ms\"\r\n    \"dup.dvr-ms\"  ->  \"S01E02 - Copy.dvr-ms\"\r\n\r\n" +
-                    "Delete the following duplicate files:\r\n    \"dup.dvr-ms\"\r\n", Helpers.Find(form, "txtReview").Text);
+                // Back to the duplicates choice: the review shows what the compare page found.
+                Helpers.Click(form, "cmdBack");
+                ((CheckBox)Helpers.Find(form, "chkDuplicates")).Checked = true;
+                Helpers.Find(form, "txtPath").Text = compare;
                 Helpers.Click(form, "cmdNext");
+                Helpers.Click(form, "cmdNext");
+                Assert.Equal(renames + "\r\nDelete the following duplicate files:\r\n    \"taken.dvr-ms\"\r\n    \"dup.dvr-ms\"\r\n", Helpers.Find(form, "txtReview").Text);
+
+                // The failed rename is reported, and its message closed as a user would.
+                int messages = 0;
+                Timer timer = new Timer() { Interval = 100, Enabled = true };
+                timer.Tick += delegate
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(open => open != form).ToArray())
+                    {
+                        messages++;
+                        message.Close();
+                    }
+                };
+                Helpers.Click(form, "cmdNext");
+                timer.Dispose();
+                Assert.Equal(1, messages);
             }
 
-            Assert.Equal(new[] { "S01E01 - Kept.dvr-ms" }, Directory.GetFiles(folder).Select(Path.GetFileName));
+            Assert.Equal(new[] { "S01E01 - Kept.dvr-ms", "S01E03 - Taken.dvr-ms" }, Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name));
         }
     }
 }
