@@ -145,13 +145,13 @@ namespace DVRMS_Renamer
             // Check the cache for the file
              DVRMS_Renamer.Series objSeries = checkCache(file.showTitle);
 
-	        // Try to get the file from the tvdv
+	        // Try to get the file from the tvdb
             DVRMS_Renamer.Episode objEpisode = null;
         	if (objSeries == null)
 	        {
                 lblWorking.Text = "Getting " + file.showTitle + " show details from thetvdb.com...";
                 lblWorking.Refresh();
-                objSeries = checkTVDV(file.showTitle);
+                objSeries = checkTVDB(file.showTitle);
 		        if (objSeries != null)
 		        {
                     mcolSeries.Add(objSeries);
@@ -200,7 +200,7 @@ namespace DVRMS_Renamer
         /// series fails, the error is shown and the partly filled series is still returned, so the
         /// caller caches it.
         /// </summary>
-        private static DVRMS_Renamer.Series checkTVDV(string seriesName)
+        private static DVRMS_Renamer.Series checkTVDB(string seriesName)
         {
             DVRMS_Renamer.Series objSeries = new DVRMS_Renamer.Series();
 
@@ -229,24 +229,24 @@ namespace DVRMS_Renamer
             {
                 try
                 {
-                    TvdbLib.Data.TvdbSeries objSeries2 = objTVDB.GetSeries(seriesId, TvdbLib.Data.TvdbLanguage.DefaultLanguage, true, false, false);
-                    objSeries.seriesName = objSeries2.SeriesName;
-                    objSeries.originalBroadcast = objSeries2.FirstAired;
-                    objSeries.subTitleDescription = objSeries2.Overview;
-                    objSeries.url = "http://thetvdb.com/?tab=seasonall&id=" + objSeries2.Id.ToString() + "&lid=" + TvdbLib.Data.TvdbLanguage.DefaultLanguage.Id.ToString();
+                    TvdbLib.Data.TvdbSeries objTvdbSeries = objTVDB.GetSeries(seriesId, TvdbLib.Data.TvdbLanguage.DefaultLanguage, true, false, false);
+                    objSeries.seriesName = objTvdbSeries.SeriesName;
+                    objSeries.originalBroadcast = objTvdbSeries.FirstAired;
+                    objSeries.subTitleDescription = objTvdbSeries.Overview;
+                    objSeries.url = "http://thetvdb.com/?tab=seasonall&id=" + objTvdbSeries.Id.ToString() + "&lid=" + TvdbLib.Data.TvdbLanguage.DefaultLanguage.Id.ToString();
                     objSeries.urlCaption = "Click to view the series on thetvdv.com website";
                     
                     // Extract episodes for the series
-                    for (int n = 0; n < objSeries2.Episodes.Count; n++)
+                    for (int n = 0; n < objTvdbSeries.Episodes.Count; n++)
                     {
                         string url;
                         string urlCaption;
                         url = "";
                         urlCaption = "";
 
-                        url = "http://thetvdb.com/?tab=episode&seriesid=" + objSeries2.Id.ToString() + "&seasonid=" + objSeries2.Episodes[n].SeasonId.ToString() + "&id=" + objSeries2.Episodes[n].Id.ToString() + "&lid=" + TvdbLib.Data.TvdbLanguage.DefaultLanguage.Id.ToString();
+                        url = "http://thetvdb.com/?tab=episode&seriesid=" + objTvdbSeries.Id.ToString() + "&seasonid=" + objTvdbSeries.Episodes[n].SeasonId.ToString() + "&id=" + objTvdbSeries.Episodes[n].Id.ToString() + "&lid=" + TvdbLib.Data.TvdbLanguage.DefaultLanguage.Id.ToString();
                         urlCaption = "Click to view the episode on thetvdv.com website";
-                        objSeries.EpisodeAdd(new Episode(objSeries2.Episodes[n].SeasonNumber, objSeries2.Episodes[n].EpisodeNumber, objSeries2.Episodes[n].EpisodeName, objSeries2.Episodes[n].FirstAired, objSeries2.Episodes[n].Overview, url, urlCaption));
+                        objSeries.EpisodeAdd(new Episode(objTvdbSeries.Episodes[n].SeasonNumber, objTvdbSeries.Episodes[n].EpisodeNumber, objTvdbSeries.Episodes[n].EpisodeName, objTvdbSeries.Episodes[n].FirstAired, objTvdbSeries.Episodes[n].Overview, url, urlCaption));
                     }
                 }
                 catch (Exception ex)
