@@ -241,9 +241,6 @@ namespace DVRMS_Renamer
                     {
                         string url;
                         string urlCaption;
-                        url = "";
-                        urlCaption = "";
-
                         url = "http://thetvdb.com/?tab=episode&seriesid=" + objTvdbSeries.Id.ToString() + "&seasonid=" + objTvdbSeries.Episodes[n].SeasonId.ToString() + "&id=" + objTvdbSeries.Episodes[n].Id.ToString() + "&lid=" + TvdbLib.Data.TvdbLanguage.DefaultLanguage.Id.ToString();
                         urlCaption = "Click to view the episode on thetvdv.com website";
                         objSeries.EpisodeAdd(new Episode(objTvdbSeries.Episodes[n].SeasonNumber, objTvdbSeries.Episodes[n].EpisodeNumber, objTvdbSeries.Episodes[n].EpisodeName, objTvdbSeries.Episodes[n].FirstAired, objTvdbSeries.Episodes[n].Overview, url, urlCaption));
